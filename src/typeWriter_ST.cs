@@ -1,0 +1,49 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class typeWriter_ST : MonoBehaviour
+{
+    // Start is called before the first frame update
+    public float letterPause;
+    public string message_text;
+    public Text quote;
+    public bool typing;
+    public GameObject ST_count;
+    public int ST_count_match;
+    void Start()
+    {
+        letterPause = .015f;
+        typing = true;
+        quote = gameObject.GetComponent<Text>();
+        message_text = quote.text;
+        quote.text = ""; //blankes out the message at start of game
+        StartCoroutine(Type_text());
+        // Same pattern as typeWriter, using the Sitting_Controller st_count.
+        ST_count_match = ST_count.GetComponent<Sitting_Controller>().st_count; 
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (ST_count_match != ST_count.GetComponent<Sitting_Controller>().st_count) 
+        {
+            ST_count.GetComponent<Sitting_Controller>().st_count = ST_count_match; 
+        }
+    }
+
+    IEnumerator Type_text()
+    {
+        foreach (char letter in message_text.ToCharArray())
+        {
+            if (typing == true)
+            {
+                quote.text += letter;
+                yield return new WaitForSeconds(letterPause);
+            }
+        }
+        // Raised once after typing ends; Update then pushes it to the controller.
+        ST_count_match = ST_count_match + 1; 
+    }
+}

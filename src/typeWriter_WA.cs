@@ -1,0 +1,49 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class typeWriter_WA : MonoBehaviour
+{
+    // Start is called before the first frame update
+    public float letterPause;
+    public string message_text;
+    public Text quote;
+    public bool typing;
+    public GameObject WA_count;
+    public int WA_count_match;
+    void Start()
+    {
+        letterPause = .015f;
+        typing = true;
+        quote = gameObject.GetComponent<Text>();
+        message_text = quote.text;
+        quote.text = ""; //blankes out the message at start of game
+        StartCoroutine(Type_text());
+        // Same pattern as typeWriter, using the WaitingArea_controller wa_count.
+        WA_count_match = WA_count.GetComponent<WaitingArea_controller>().wa_count; 
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (WA_count_match != WA_count.GetComponent<WaitingArea_controller>().wa_count)
+        {
+            WA_count.GetComponent<WaitingArea_controller>().wa_count = WA_count_match; 
+        }
+    }
+
+    IEnumerator Type_text()
+    {
+        foreach (char letter in message_text.ToCharArray())
+        {
+            if (typing == true)
+            {
+                quote.text += letter;
+                yield return new WaitForSeconds(letterPause);
+            }
+        }
+        // Raised once after typing ends; Update then pushes it to the controller.
+        WA_count_match = WA_count_match + 1; 
+    }
+}
