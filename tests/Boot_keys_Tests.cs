@@ -1,0 +1,48 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Job 4: boot and restart keys.</summary>
+public class Boot_keys_Tests : Scene_test
+{
+    [Fact]
+    public void Boot_and_restart_keys()
+    {
+        StandIn.Open(5);
+        StandIn.display = new Resolution { width = 1280, height = 720 };
+        PlayerPrefs.SetInt("seen", 1);
+        Audio_Master audio = Add<Audio_Master>("audio_master", "audio_master");
+        Add<Force_Sceen_Ratio>("ratio");
+        Text size = Label("size");
+        size.gameObject.AddComponent<Show_screenshize>();
+        Add<performance_start>("performance");
+        tmp_restart restart = Add<tmp_restart>("restart");
+        Run();
+        Assert.Equal((30, 0), (Application.targetFrameRate, QualitySettings.vSyncCount));
+        Assert.False(PlayerPrefs.HasKey("seen"));
+        Assert.Equal("720X1280", size.text);
+
+        Key(KeyCode.Space);
+        Assert.Equal("start_v3", SceneManager_name());
+        Assert.True(audio != null && restart != null && size == null);
+
+        Key(KeyCode.R);
+        Assert.Equal(2, StandIn.loads.Count);
+        Assert.True(restart == null);
+
+        Add<wordplay_restartControl>("wordplay");
+        Run();
+        StandIn.Hold("escape");
+        Run(0.1);
+        Assert.Equal(5, StandIn.loads.Count);
+        StandIn.Release("escape");
+        Run();
+        Assert.Equal(5, StandIn.loads.Count);
+
+        Add<WR_Next_level>("next");
+        Run();
+        Assert.Equal(2, Loaded);
+    }
+
+    static string SceneManager_name() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+}
