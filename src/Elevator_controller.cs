@@ -80,12 +80,11 @@ public class Elevator_controller : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets the target scene index to 2 before enabling Next_Level, so the index is already set
-    /// when it runs.
+    /// Sets the target scene index to 2 on Next_Level, then starts its load of that index.
     /// </summary>
     public void Next_Level()
     {
         bg_obj.GetComponent<Next_Level>().scene_level = 2;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 }

@@ -225,13 +225,13 @@ public class MeetingRoom_Controller : MonoBehaviour
 
     }
     /// <summary>
-    /// Hands off to the Next_Level component on the background object with build index 4; enabling
-    /// it runs its Start, which overwrites scene_level with the active index.
+    /// Hands off to the Next_Level component on the background object with build index 4, starting
+    /// its load of that index.
     /// </summary>
     void Next_Level()
     {
         bg_obj.GetComponent<Next_Level>().scene_level = 4;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 
 

@@ -190,13 +190,12 @@ public class Projection_Controller : MonoBehaviour
 
     }
     /// <summary>
-    /// Sets the target to 5 before enabling; the component's Start then replaces it with the active
-    /// build index.
+    /// Sets the target to 5, then starts Next_Level's load of it.
     /// </summary>
     void Next_Level()
     {
         bg_obj.GetComponent<Next_Level>().scene_level = 5;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 
 }

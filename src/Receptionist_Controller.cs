@@ -93,12 +93,12 @@ public class Receptionist_Controller : MonoBehaviour
 #endregion
     }
     /// <summary>
-    /// Sets target index 7, then enables the handler.
+    /// Sets target index 7, then starts the handler's load of it.
     /// </summary>
     void Next_Level()
     {
         bg_obj.GetComponent<Next_Level>().scene_level = 7;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 
 }

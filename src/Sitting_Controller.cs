@@ -344,9 +344,8 @@ public class Sitting_Controller : MonoBehaviour
 
     void Next_Level()
     {
-        // The scene index is handed to Next_Level on bg_obj, which loads it once that component is
-        // enabled.
+        // The scene index is handed to Next_Level on bg_obj, whose Next_Level_Exe loads it.
         bg_obj.GetComponent<Next_Level>().scene_level = 6;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 }

@@ -199,6 +199,6 @@ public class WaitingArea_controller : MonoBehaviour
     {
         // Scene 3 follows the waiting area.
         bg_obj.GetComponent<Next_Level>().scene_level = 3;
-        bg_obj.GetComponent<Next_Level>().enabled = true;
+        StartCoroutine(bg_obj.GetComponent<Next_Level>().Next_Level_Exe(bg_obj.GetComponent<Next_Level>().scene_level));
     }
 }

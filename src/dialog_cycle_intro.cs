@@ -44,7 +44,7 @@ public class dialog_cycle_intro : MonoBehaviour
     public void Fade_bg()
     {
         Fade_Anim.SetBool("open", false);
-        // Enabling Next_Level here hands the scene change to that component after the fade starts.
-        lvl_control.GetComponent<Next_Level>().enabled = true;
+        // Next_Level loads the next build index after the fade starts.
+        StartCoroutine(lvl_control.GetComponent<Next_Level>().Next_Level_Exe(SceneManager.GetActiveScene().buildIndex + 1));
     }
 }

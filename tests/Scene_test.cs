@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -95,6 +96,44 @@ public abstract class Scene_test
         Run();
         Assert.True(StandIn.Click(button), button.name + " is not clickable");
         Run();
+    }
+
+    /// <summary>
+    /// Gives each text field of a scene controller an inactive object holding its line (the field's
+    /// name) and the typewriter TW pointing back at the controller; the choice fields named get a
+    /// Text and a disabled Fade_choice instead.
+    /// </summary>
+    protected static void Wire_texts<TW>(MonoBehaviour controller, params string[] choices) where TW : MonoBehaviour
+    {
+        foreach (FieldInfo field in controller.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        {
+            if (!choices.Contains(field.Name) && !field.Name.Contains("text"))
+            {
+                continue;
+            }
+            GameObject line = Label(field.Name, false).gameObject;
+            field.SetValue(controller, line);
+            if (choices.Contains(field.Name))
+            {
+                line.AddComponent<Fade_choice>().enabled = false;
+                continue;
+            }
+            TW writer = line.AddComponent<TW>();
+            typeof(TW).GetFields().Single(f => f.FieldType == typeof(GameObject)).SetValue(writer, controller.gameObject);
+        }
+    }
+
+    /// <summary>Each line in turn is shown, typed in full; Space moves on and the next line types for a second.</summary>
+    protected static void Play(params GameObject[] lines)
+    {
+        foreach (GameObject line in lines)
+        {
+            Assert.True(line.activeSelf, line.name + " is not shown");
+            Assert.Equal(line.name, line.GetComponent<Text>().text);
+            Key(KeyCode.Space);
+            Assert.False(line.activeSelf, line.name + " stays shown");
+            Run(1);
+        }
     }
 
     protected static int Loaded => StandIn.loads.Last().buildIndex;
