@@ -58,6 +58,8 @@ public class dialog_bank_generator_GameOver : MonoBehaviour
     {
         text_count++;
 
+        patience_meter.GetComponent<Patience_check>().patience_clock = patience_meter.GetComponent<Patience_check>().patience_clock + 1;
+
         if (text_count < dialog_bank.Count)
         {
             this.gameObject.GetComponent<Text>().text = dialog_bank[text_count].dialog;
@@ -68,8 +70,6 @@ public class dialog_bank_generator_GameOver : MonoBehaviour
         }
 
         Debug.Log(text_count);
-
-        patience_meter.GetComponent<Patience_check>().patience_clock = patience_meter.GetComponent<Patience_check>().patience_clock + 1;
     }
 
     //fades the background to a black canvas with animator

@@ -44,15 +44,28 @@ public abstract class Scene_test
         return button;
     }
 
+    /// <summary>The audio master, kept across loads, with the emitter of the music event.</summary>
     protected static FMODUnity.StudioEventEmitter Audio_master()
     {
-        return Add<FMODUnity.StudioEventEmitter>("audio_master", "audio_master");
+        FMODUnity.StudioEventEmitter emitter = Add<FMODUnity.StudioEventEmitter>("audio_master", "audio_master");
+        emitter.gameObject.AddComponent<Audio_Master>();
+        return emitter;
     }
 
     /// <summary>The parameter's value on the emitter's event, or null when it was never set.</summary>
     protected static float? Param(FMODUnity.StudioEventEmitter emitter, string name)
     {
         return emitter.EventInstance.getParameterByName(name, out float value) == FMOD.RESULT.OK ? value : null;
+    }
+
+    /// <summary>The patience clock, tagged pt_clock, with its video object as a child.</summary>
+    protected static Patience_check Clock(chapter_notcher chapter = null)
+    {
+        Patience_check clock = Add<Patience_check>("patience", "pt_clock");
+        clock.patienceVideo = Obj("patience_video", "pt_video", parent: clock.gameObject);
+        clock.FMOD_gameOver = Cue("game_over", 1f);
+        clock.chap_num = chapter;
+        return clock;
     }
 
     protected static dialog_generator Line(string text)
@@ -81,7 +94,7 @@ public abstract class Scene_test
         {
             StandIn.Frame();
         }
-        Assert.Empty(StandIn.errors);
+        Assert.True(StandIn.errors.Count == 0, string.Join("\n", StandIn.errors));
     }
 
     protected static void Key(KeyCode key)
