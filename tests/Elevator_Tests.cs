@@ -9,11 +9,7 @@ public class Elevator_Tests : Scene_test
     public void Elevator()
     {
         StandIn.Open(1);
-        Elevator_controller elevator = Add<Elevator_controller>("controller");
-        elevator.bg_anim = Add<Animator>("bg");
-        elevator.bg_obj = elevator.bg_anim.gameObject;
-        elevator.bg_obj.AddComponent<Next_Level>();
-        Wire_texts<typeWriter>(elevator);
+        Elevator_controller elevator = Scene_controller<Elevator_controller, typeWriter>();
         Elevator_Start start = Add<Elevator_Start>("start");
         start.ele_start = elevator.ele_text_01;
         start.black_bg = elevator.bg_anim;

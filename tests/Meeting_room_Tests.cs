@@ -9,11 +9,7 @@ public class Meeting_room_Tests : Scene_test
     public void Meeting_room()
     {
         StandIn.Open(3);
-        MeetingRoom_Controller room = Add<MeetingRoom_Controller>("controller");
-        room.MeetingRoom_anim = Add<Animator>("bg");
-        room.bg_obj = room.MeetingRoom_anim.gameObject;
-        room.bg_obj.AddComponent<Next_Level>();
-        Wire_texts<typeWriter_MR>(room, "mr_choice_text_01", "mr_choice_text_02");
+        MeetingRoom_Controller room = Scene_controller<MeetingRoom_Controller, typeWriter_MR>("mr_choice_text_01", "mr_choice_text_02");
         MR_chocie_controller choices = room.mr_text_04.AddComponent<MR_chocie_controller>();
         choices.choice_01 = room.mr_choice_text_01;
         choices.choice_02 = room.mr_choice_text_02;

@@ -7,11 +7,7 @@ public class Projection_Tests : Scene_test
     [Fact]
     public void Projection()
     {
-        Projection_Controller projection = Add<Projection_Controller>("controller");
-        projection.bg_canvas = Add<Animator>("bg");
-        projection.bg_obj = projection.bg_canvas.gameObject;
-        projection.bg_obj.AddComponent<Next_Level>();
-        Wire_texts<typeWriter_PJ>(projection, "pj_choice_text_01", "pj_choice_text_02");
+        Projection_Controller projection = Scene_controller<Projection_Controller, typeWriter_PJ>("pj_choice_text_01", "pj_choice_text_02");
         PJ_choice_controller choices = projection.pj_text_02.AddComponent<PJ_choice_controller>();
         choices.choice_01 = projection.pj_choice_text_01;
         choices.choice_02 = projection.pj_choice_text_02;

@@ -8,16 +8,12 @@ public class Receptionist_Tests : Scene_test
     [Fact]
     public void Receptionist()
     {
-        Receptionist_Controller desk = Add<Receptionist_Controller>("controller");
-        desk.bg_canvas = Add<Animator>("bg");
-        desk.bg_obj = desk.bg_canvas.gameObject;
-        desk.bg_obj.AddComponent<Next_Level>();
+        Receptionist_Controller desk = Scene_controller<Receptionist_Controller, typeWriter_RC>();
         desk.rc_clips = Add<VideoPlayer>("clips");
         desk.rec = new VideoClip(5);
         desk.doorway = new VideoClip(5);
         desk.doorway_02 = new VideoClip(5);
         desk.doorway_03 = new VideoClip(5);
-        Wire_texts<typeWriter_RC>(desk);
         Add<Receptionist_Start>("start").receptionist_start = desk.rc_text_01;
         Receptionist_video_controller timed = Add<Receptionist_video_controller>("video");
         VideoPlayer player = timed.gameObject.AddComponent<VideoPlayer>();

@@ -112,28 +112,40 @@ public abstract class Scene_test
     }
 
     /// <summary>
-    /// Gives each text field of a scene controller an inactive object holding its line (the field's
-    /// name) and the typewriter TW pointing back at the controller; the choice fields named get a
-    /// Text and a disabled Fade_choice instead.
+    /// A chapter scene's controller C: its Animator fields get the background, which holds the
+    /// Next_Level that bg_obj names; each text field gets an inactive object holding its line (the
+    /// field's name) and the typewriter TW pointing back at the controller; the choice fields named
+    /// get a Text and a disabled Fade_choice instead.
     /// </summary>
-    protected static void Wire_texts<TW>(MonoBehaviour controller, params string[] choices) where TW : MonoBehaviour
+    protected static C Scene_controller<C, TW>(params string[] choices) where C : MonoBehaviour where TW : MonoBehaviour
     {
-        foreach (FieldInfo field in controller.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        C controller = Add<C>("controller");
+        Animator bg = Add<Animator>("bg");
+        bg.gameObject.AddComponent<Next_Level>();
+        foreach (FieldInfo field in typeof(C).GetFields())
         {
-            if (!choices.Contains(field.Name) && !field.Name.Contains("text"))
+            if (field.FieldType == typeof(Animator))
             {
-                continue;
+                field.SetValue(controller, bg);
             }
-            GameObject line = Label(field.Name, false).gameObject;
-            field.SetValue(controller, line);
-            if (choices.Contains(field.Name))
+            else if (field.Name == "bg_obj")
             {
-                line.AddComponent<Fade_choice>().enabled = false;
-                continue;
+                field.SetValue(controller, bg.gameObject);
             }
-            TW writer = line.AddComponent<TW>();
-            typeof(TW).GetFields().Single(f => f.FieldType == typeof(GameObject)).SetValue(writer, controller.gameObject);
+            else if (field.FieldType == typeof(GameObject) && (choices.Contains(field.Name) || field.Name.Contains("text")))
+            {
+                GameObject line = Label(field.Name, false).gameObject;
+                field.SetValue(controller, line);
+                if (choices.Contains(field.Name))
+                {
+                    line.AddComponent<Fade_choice>().enabled = false;
+                    continue;
+                }
+                TW writer = line.AddComponent<TW>();
+                typeof(TW).GetFields().Single(f => f.FieldType == typeof(GameObject)).SetValue(writer, controller.gameObject);
+            }
         }
+        return controller;
     }
 
     /// <summary>Each line in turn is shown, typed in full; Space moves on and the next line types for a second.</summary>

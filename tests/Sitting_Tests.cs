@@ -7,11 +7,7 @@ public class Sitting_Tests : Scene_test
     [Fact]
     public void Sitting()
     {
-        Sitting_Controller sitting = Add<Sitting_Controller>("controller");
-        sitting.bg_canvas = Add<Animator>("bg");
-        sitting.bg_obj = sitting.bg_canvas.gameObject;
-        sitting.bg_obj.AddComponent<Next_Level>();
-        Wire_texts<typeWriter_ST>(sitting, "st_choice_text_01", "st_choice_text_02");
+        Sitting_Controller sitting = Scene_controller<Sitting_Controller, typeWriter_ST>("st_choice_text_01", "st_choice_text_02");
         ST_choice_controller choices = sitting.st_text_01.AddComponent<ST_choice_controller>();
         choices.choice_01 = sitting.st_choice_text_01;
         choices.choice_02 = sitting.st_choice_text_02;

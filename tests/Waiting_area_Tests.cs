@@ -8,11 +8,7 @@ public class Waiting_area_Tests : Scene_test
     [Fact]
     public void Waiting_area()
     {
-        WaitingArea_controller area = Add<WaitingArea_controller>("controller");
-        area.WaitingArea_anim = Add<Animator>("bg");
-        area.bg_obj = area.WaitingArea_anim.gameObject;
-        area.bg_obj.AddComponent<Next_Level>();
-        Wire_texts<typeWriter_WA>(area, "wa_choice_101", "wa_choice_102");
+        WaitingArea_controller area = Scene_controller<WaitingArea_controller, typeWriter_WA>("wa_choice_101", "wa_choice_102");
         choice_controller choices = area.wa_text_03.AddComponent<choice_controller>();
         choices.choice_01 = area.wa_choice_101;
         choices.choice_02 = area.wa_choice_102;
