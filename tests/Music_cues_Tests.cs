@@ -22,7 +22,7 @@ public class Music_cues_Tests : Scene_test
     {
         audio = Audio_master();
         shown = Label("");
-        Choices_StatusCheck status = Add<Choices_StatusCheck>("statusCheck", "status_check");
+        Add<Choices_StatusCheck>("statusCheck", "status_check");
         GameObject cues = Obj("cues");
         Plain_modules(cues, true);
         FMOD_Transition_Module_Fade fade = cues.AddComponent<FMOD_Transition_Module_Fade>();
@@ -42,8 +42,6 @@ public class Music_cues_Tests : Scene_test
         (by_status.transition_dialog_choice01, by_status.transition_dialog_choice02, by_status.transition_text_check) = (Line("other"), line, shown);
         (by_status.transition_switch_good, by_status.transition_swtich_bad) = (Cue("good", 1f), Cue("bad", 1f));
         Run();
-        status.good = 3;
-        status.bad = 2;
         shown.text = "the drill";
         Run();
         Assert.Equal((1f, 0.4f, 0f), (Param(audio, "Main_Transition"), Param(audio, "sim"), Param(audio, "DrinkChoice_01")));

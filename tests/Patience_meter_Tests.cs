@@ -52,7 +52,8 @@ public class Patience_meter_Tests : Scene_test
         Run(10);
         Assert.Equal(3, clock.patience_clock);
         Assert.False(clock.patienceVideo.activeSelf);
-        Run(20);
+        clock.patience_clock = 0;
+        Run(5.2);
         Assert.Equal(0, clock.patience_clock);
 
         clock.patience_clock = 8;

@@ -11,6 +11,7 @@ public class Tallies_Tests : Scene_test
     dialog_bank_generator bank;
     Text shown;
     dialog_generator good_end = Line("good end");
+    dialog_generator bad_end = Line("bad end");
 
     /// <summary>A later scene's bank, with the knocked and entered lines and the ending set from the tallies.</summary>
     void Later_scene(dialog_generator opening)
@@ -28,7 +29,7 @@ public class Tallies_Tests : Scene_test
         phoneReaction_endSet ending = Add<phoneReaction_endSet>("ending");
         ending.text_bank = bank.gameObject;
         ending.good_end = good_end;
-        ending.bad_end = Line("bad end");
+        ending.bad_end = bad_end;
     }
 
     Drink_video Drink_player()
@@ -62,11 +63,11 @@ public class Tallies_Tests : Scene_test
         muffler.choice_02 = Btn("fish");
         Run();
         Assert.True(door.chapter_set.GetComponent<chapter_2_setter>().enabled);
-        foreach (Button button in new[] { assessment.Good, assessment.Good, assessment.Bad, door.enter_btn, door.knocked_btn, drink.water_choice, muffler.choice_02 })
+        foreach (Button button in new[] { assessment.Good, assessment.Bad, door.enter_btn, door.knocked_btn, drink.water_choice, muffler.choice_02 })
         {
             Click(button);
         }
-        Assert.Equal((3, 2, true), (status.good, status.bad, door.knocked));
+        Assert.Equal((2, 2, true), (status.good, status.bad, door.knocked));
 
         SceneManager.LoadScene(2);
         Run();
@@ -76,7 +77,7 @@ public class Tallies_Tests : Scene_test
         Leaving_Convo_videoStart leaving = Add<Leaving_Convo_videoStart>("leaving");
         leaving.coal_video = Obj("coal", active: false);
         leaving.fish_video = Obj("fish", active: false);
-        leaving.disable_text = good_end;
+        leaving.disable_text = bad_end;
         leaving.text_check = shown;
         Run();
         Assert.True(door == null);
@@ -86,7 +87,7 @@ public class Tallies_Tests : Scene_test
         Assert.Equal("you knocked", shown.text);
         Assert.True(leaving.fish_video.activeSelf);
         Click(bank.next_click);
-        Assert.Equal("good end", shown.text);
+        Assert.Equal("bad end", shown.text);
         Assert.False(leaving.fish_video.activeSelf);
         Assert.True(muffler == null && leaving == null);
 
@@ -103,6 +104,7 @@ public class Tallies_Tests : Scene_test
         Choices_Counter sim = Obj("Choices_Counter(Sim)", "MASTER").AddComponent<Choices_Counter>();
         sim.enabled = false;
         sim.coffee_choice = true;
+        sim.good_choice = 1;
         firstAssessment_statusUpdate assessment = Add<firstAssessment_statusUpdate>("assessment");
         assessment.Good = Btn("good");
         assessment.Bad = Btn("bad");
@@ -110,10 +112,10 @@ public class Tallies_Tests : Scene_test
         Drink_video drink_video = Drink_player();
         Run();
         Assert.Equal("you came in", bank.dialog_bank[1].dialog);
-        Assert.Equal("bad end", bank.dialog_bank[2].dialog);
+        Assert.Equal("good end", bank.dialog_bank[2].dialog);
         Assert.Same(drink_video.coffee_clip, drink_video.GetComponent<VideoPlayer>().clip);
         Click(assessment.Good);
         Click(assessment.Bad);
-        Assert.Equal((1, 1), (sim.good_choice, sim.bad_choice));
+        Assert.Equal((2, 1), (sim.good_choice, sim.bad_choice));
     }
 }
