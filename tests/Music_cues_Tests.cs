@@ -22,7 +22,9 @@ public class Music_cues_Tests : Scene_test
     {
         audio = Audio_master();
         shown = Label("");
-        Add<Choices_StatusCheck>("statusCheck", "status_check");
+        Choices_StatusCheck status = Add<Choices_StatusCheck>("statusCheck", "status_check");
+        Run();
+        status.good = 1;
         GameObject cues = Obj("cues");
         Plain_modules(cues, true);
         FMOD_Transition_Module_Fade fade = cues.AddComponent<FMOD_Transition_Module_Fade>();
@@ -53,8 +55,8 @@ public class Music_cues_Tests : Scene_test
         Assert.InRange(Param(audio, "fade").Value, 0.09f, 0.11f);
         Assert.InRange(Param(audio, "slow").Value, 0.39f, 0.41f);
         Assert.InRange(Param(audio, "fade_3_fadeIn").Value, 0.19f, 0.21f);
-        Assert.Null(Param(audio, "good"));
-        Assert.Equal(1f, Param(audio, "bad"));
+        Assert.Null(Param(audio, "bad"));
+        Assert.Equal(1f, Param(audio, "good"));
         Run(3);
         Assert.InRange(Param(audio, "fade").Value, 1f, 1.02f);
         Assert.InRange(Param(audio, "slow").Value, 0.5f, 0.57f);
@@ -71,7 +73,20 @@ public class Music_cues_Tests : Scene_test
         shown.text = "";
         reset.enabled = true;
         Run();
-        Assert.All(new[] { "A", "B", "fade", "slow", "bad", "x" }, name => Assert.Equal(0f, Param(audio, name)));
+        Assert.All(new[] { "A", "B", "fade", "slow", "good", "x" }, name => Assert.Equal(0f, Param(audio, name)));
+    }
+
+    [Fact]
+    public void Status_cue_is_the_bad_one_on_a_tie()
+    {
+        audio = Audio_master();
+        Choices_StatusCheck status = Add<Choices_StatusCheck>("statusCheck", "status_check");
+        FMOD_StatusCheck_Transition by_status = Add<FMOD_StatusCheck_Transition>("cue");
+        (by_status.transition_dialog_choice01, by_status.transition_dialog_choice02) = (line, Line("other"));
+        by_status.transition_text_check = Label(line.dialog);
+        (by_status.transition_switch_good, by_status.transition_swtich_bad) = (Cue("good", 1f), Cue("bad", 1f));
+        Run();
+        Assert.Equal((null, 1f), (Param(audio, "good"), Param(audio, "bad")));
     }
 
     [Fact]
