@@ -10,7 +10,7 @@ public class Game_over_Tests : Scene_test
     dialog_bank_generator_GameOver bank;
     Text shown;
 
-    void Build(GameObject status)
+    void Build()
     {
         StandIn.Open(4);
         Audio_master();
@@ -29,7 +29,7 @@ public class Game_over_Tests : Scene_test
     public void Game_over_branch()
     {
         Choices_StatusCheck status = Add<Choices_StatusCheck>("statusCheck", "status_check");
-        Build(status.gameObject);
+        Build();
         dialog_choice_generator_GameOver choice = Add<dialog_choice_generator_GameOver>("choice");
         choice.choice_01 = Line("stay");
         choice.choice_02 = Line("go");
@@ -56,7 +56,7 @@ public class Game_over_Tests : Scene_test
         Choices_Counter sim = Obj("Choices_Counter(Sim)", "MASTER").AddComponent<Choices_Counter>();
         sim.enabled = false;
         sim.bad_choice = 2;
-        Build(sim.gameObject);
+        Build();
         Run();
         Click(bank.next_click);
         Assert.Equal(6, Loaded);

@@ -40,8 +40,7 @@ public abstract class Scene_test
     /// <summary>A button with its label, as the UI holds them.</summary>
     protected static Button Btn(string name, bool active = true, GameObject parent = null)
     {
-        Button button = Label(name, active, parent).gameObject.AddComponent<Button>();
-        return button;
+        return Label(name, active, parent).gameObject.AddComponent<Button>();
     }
 
     /// <summary>The audio master, kept across loads, with the emitter of the music event.</summary>
