@@ -20,10 +20,15 @@ public class patience_master : MonoBehaviour
     void Update()
     {
         // After the title scene, the button is looked up again each frame since the earlier one is
-        // gone with its scene.
+        // gone with its scene; a new button is held and countdown is added to it once.
         if (SceneManager.GetActiveScene().name != "start_v3")
         {
-            next_btn = GameObject.FindGameObjectWithTag("next_btn").GetComponent<Button>();
+            Button found = GameObject.FindGameObjectWithTag("next_btn").GetComponent<Button>();
+            if (found != next_btn)
+            {
+                next_btn = found;
+                next_btn.onClick.AddListener(countdown);
+            }
         }
         // The timer climbs back by one per second, up to a little over 20.
         if (timer_check <= 20) // if timer is at or below 20, add timer

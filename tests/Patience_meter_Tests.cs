@@ -83,22 +83,36 @@ public class Patience_meter_Tests : Scene_test
         Assert.Equal(1f, Param(audio, "return"));
         Assert.Equal("scene_4", StandIn.loads.Last().name);
 
-        GameObject next = Btn("next").gameObject;
-        next.tag = "next_btn";
-        patience_master master = clock.gameObject.AddComponent<patience_master>();
-        master.next_btn = next.GetComponent<Button>();
-        master.video_patience = Obj("master_video");
-        Run();
-        Assert.False(clock.enabled || master.video_patience.activeSelf);
-        for (int i = 0; i < 21; i++)
-        {
-            StandIn.Click(master.next_btn);
-        }
-        Run();
-        Assert.True(clock.enabled && master.video_patience.activeSelf);
-
         Add<finalScene_patienceDisable>("final");
         Run();
         Assert.False(clock.gameObject.activeSelf);
+    }
+
+    /// <summary>patience_master, set up in the title scene, counts the clicks of the next button a later scene holds.</summary>
+    [Fact]
+    public void Patience_master_after_a_load()
+    {
+        Audio_master();
+        Patience_check clock = Clock();
+        patience_master master = clock.gameObject.AddComponent<patience_master>();
+        master.next_btn = Btn("title_next");
+        master.video_patience = Obj("master_video", parent: clock.gameObject);
+        Run();
+        Assert.False(clock.enabled || master.video_patience.activeSelf);
+        SceneManager.LoadScene(1);
+        Run();
+        Button next = Btn("next");
+        next.tag = "next_btn";
+        Run(0.1);
+        float timer = master.timer_check;
+        StandIn.Click(next);
+        Assert.Equal(timer - 1, master.timer_check, 3);
+        for (int i = 0; i < 20; i++)
+        {
+            Run();
+            StandIn.Click(next);
+        }
+        Run();
+        Assert.True(clock.enabled && master.video_patience.activeSelf);
     }
 }
