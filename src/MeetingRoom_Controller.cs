@@ -96,7 +96,7 @@ public class MeetingRoom_Controller : MonoBehaviour
            
             // The choice is only read while the count is exactly 7; a number key before or after
             // does nothing.
-            if (Input.GetKeyDown(KeyCode.Alpha1))
+            if (Input.GetKeyDown(KeyCode.Alpha1) && !mr_choice_02)
             {
                 mr_text_04.SetActive(false);
                 mr_choice_text_01.GetComponent<Fade_choice>().enabled = true;
@@ -106,7 +106,7 @@ public class MeetingRoom_Controller : MonoBehaviour
                 sunglasses.GetComponent<image_alpha_flare>().enabled = true;
 
             }
-            else if (Input.GetKeyDown(KeyCode.Alpha2))
+            else if (Input.GetKeyDown(KeyCode.Alpha2) && !mr_choice_01)
             {
                 mr_text_04.SetActive(false);
                 mr_choice_text_02.GetComponent<Fade_choice>().enabled = true;

@@ -66,7 +66,7 @@ public class Projection_Controller : MonoBehaviour
            
             // Number keys count only while pj_count is exactly 3; a space press there moves past
             // the choice without setting either flag.
-            if (Input.GetKeyDown(KeyCode.Alpha1))
+            if (Input.GetKeyDown(KeyCode.Alpha1) && !pj_choice_02)
             {
                 pj_text_02.SetActive(false);
                 // The picked option fades while the other is hidden, and the matching follow-up
@@ -76,7 +76,7 @@ public class Projection_Controller : MonoBehaviour
                 pj_choice_01 = true;
                 pj_choice_text_101.SetActive(true);
             }
-            else if (Input.GetKeyDown(KeyCode.Alpha2))
+            else if (Input.GetKeyDown(KeyCode.Alpha2) && !pj_choice_01)
             {
                 pj_text_02.SetActive(false);
                 pj_choice_text_02.GetComponent<Fade_choice>().enabled = true;

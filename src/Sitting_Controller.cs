@@ -61,11 +61,9 @@ public class Sitting_Controller : MonoBehaviour
         if (st_count == 1)
         {
             //showing response 101
-            if (Input.GetKeyDown(KeyCode.Alpha1))
+            if (Input.GetKeyDown(KeyCode.Alpha1) && !st_choice_02)
             {
-                // Pressing 1 and then 2 in the same step runs both branches across frames, which
-                // can set both flags; the later steps then follow choice 1 because it is tested
-                // first.
+                // Once one key is picked, the other key is ignored for the rest of the step.
                 st_text_01.SetActive(false);//turns off text
 
                 st_choice_text_01.GetComponent<Fade_choice>().enabled = true;//switches on choice
@@ -76,7 +74,7 @@ public class Sitting_Controller : MonoBehaviour
                 st_choice_text_101.SetActive(true);//switches on first option of response
             }
             //showing response 102
-            else if (Input.GetKeyDown(KeyCode.Alpha2))
+            else if (Input.GetKeyDown(KeyCode.Alpha2) && !st_choice_01)
             {
                 st_text_01.SetActive(false);//turns off text
 

@@ -78,7 +78,7 @@ public class WaitingArea_controller : MonoBehaviour
         else if (wa_count == 5)
         {
             //showing response 101
-            if (Input.GetKeyDown(KeyCode.Alpha1))
+            if (Input.GetKeyDown(KeyCode.Alpha1) && !choice_2)
             {
                 wa_text_03.SetActive(false);//switches off rfb
 
@@ -90,7 +90,7 @@ public class WaitingArea_controller : MonoBehaviour
                 wa_text_101_1.SetActive(true);//switches on first object of response
             }
             //showing response 102
-            else if (Input.GetKeyDown(KeyCode.Alpha2))
+            else if (Input.GetKeyDown(KeyCode.Alpha2) && !choice_1)
             {
                 wa_text_03.SetActive(false);//switches off rfb
 
@@ -105,7 +105,7 @@ public class WaitingArea_controller : MonoBehaviour
         //finishing typing
         else if (wa_count == 6)
         {
-            // choice_1 is tested first, so it wins if both flags were set by pressing both keys.
+            // Only one of the flags is set, since step 5 ignores the second key.
             if (choice_1)
             {
                 wa_text_101_1.GetComponent<Text>().text = wa_text_101_1.GetComponent<typeWriter_WA>().message_text;

@@ -37,9 +37,11 @@ public class endController : MonoBehaviour
         
         patience_obj = GameObject.FindGameObjectWithTag("pt_clock");
         menu_obj = GameObject.FindGameObjectWithTag("quit_menu");
-        // If no audio_master was found the warning above is logged but this line still
-        // dereferences it.
-        audio_switch = audio_master.GetComponent<FMODUnity.StudioEventEmitter>().EventInstance;
+        // With no audio_master only the warning above is logged, and audio_switch stays unset.
+        if (audio_master != null)
+        {
+            audio_switch = audio_master.GetComponent<FMODUnity.StudioEventEmitter>().EventInstance;
+        }
     }
     // Update is called once per frame
     void Update()

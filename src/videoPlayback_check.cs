@@ -29,9 +29,9 @@ public class videoPlayback_check : MonoBehaviour
         }
         if (playback_go == true)
         {
-            // Always asks for clip 1 since clip_count is never raised; a bank with one clip goes
-            // out of range.
-            Next_Video(clip_count + 1);
+            // Moves on to the bank's next clip; the last clip replays.
+            clip_count = Mathf.Min(clip_count + 1, clip_bank.Count - 1);
+            Next_Video(clip_count);
             playback_go = false;
         }
     }

@@ -12,9 +12,9 @@ public class wordplay_restartControl : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true on every frame the key is held, so escape reloads scene 0 repeatedly
-        // while held.
-        if (Input.GetKey("escape"))
+        // GetKeyDown is true only in the frame escape is pressed, so holding it reloads scene 0
+        // once.
+        if (Input.GetKeyDown("escape"))
         {
             SceneManager.LoadScene(0);
         }

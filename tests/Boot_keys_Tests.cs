@@ -32,12 +32,9 @@ public class Boot_keys_Tests : Scene_test
 
         Add<wordplay_restartControl>("wordplay");
         Run();
-        StandIn.Hold("escape");
+        Key(KeyCode.Escape);
         Run(0.1);
-        Assert.Equal(5, StandIn.loads.Count);
-        StandIn.Release("escape");
-        Run();
-        Assert.Equal(5, StandIn.loads.Count);
+        Assert.Equal(3, StandIn.loads.Count);
 
         Add<WR_Next_level>("next");
         Run();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: sitting, taking choice 2.</summary>
+/// <summary>Job 9: sitting, taking choice 2; a 1 pressed after it is ignored.</summary>
 public class Sitting_Tests : Scene_test
 {
     [Fact]
@@ -20,7 +20,9 @@ public class Sitting_Tests : Scene_test
         Run(1);
         Assert.True(sitting.st_text_01.activeSelf);
         Key(KeyCode.Alpha2);
-        Assert.False(sitting.st_text_01.activeSelf || sitting.st_choice_text_01.activeSelf);
+        Key(KeyCode.Alpha1);
+        Assert.False(sitting.st_text_01.activeSelf || sitting.st_choice_text_01.activeSelf || sitting.st_choice_text_101.activeSelf);
+        Assert.True(sitting.st_choice_text_02.activeSelf);
         Run(1);
         Play(sitting.st_choice_text_201, sitting.st_choice_text_202, sitting.st_choice_text_203,
             sitting.st_text_02, sitting.st_text_03, sitting.st_text_04, sitting.st_text_05, sitting.st_text_06,

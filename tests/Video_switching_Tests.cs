@@ -12,7 +12,7 @@ public class Video_switching_Tests : Scene_test
     {
         videoPlayback_check playback = Add<videoPlayback_check>("playback");
         VideoPlayer player = playback.gameObject.AddComponent<VideoPlayer>();
-        playback.clip_bank = new List<VideoClip> { new VideoClip(2), new VideoClip(3) };
+        playback.clip_bank = new List<VideoClip> { new VideoClip(2), new VideoClip(3), new VideoClip(1) };
         Text shown = Label("");
         video_controller_switch switcher = Add<video_controller_switch>("switch");
         switcher.text_check = shown;
@@ -31,6 +31,10 @@ public class Video_switching_Tests : Scene_test
         Run(0.2);
         Assert.Same(playback.clip_bank[1], player.clip);
         Assert.InRange(player.time, 0, 0.1);
+        Run(2.6);
+        Assert.Same(playback.clip_bank[2], player.clip);
+        Run(1);
+        Assert.Same(playback.clip_bank[2], player.clip);
 
         shown.text = "line 1";
         Run();

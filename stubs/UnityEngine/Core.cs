@@ -13,8 +13,8 @@ namespace UnityEngine
         /// <summary>True in the one frame after the key was pressed.</summary>
         public static bool GetKeyDown(KeyCode key) => StandIn.down.Contains(key);
 
-        /// <summary>True while the key is held.</summary>
-        public static bool GetKey(string name) => StandIn.held.Contains(name);
+        /// <summary>The same, for the key named as Unity names it ("escape").</summary>
+        public static bool GetKeyDown(string name) => GetKeyDown(Enum.Parse<KeyCode>(name, true));
     }
 
     public static class Time
@@ -69,6 +69,8 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Pow(float f, float p) => (float)Math.Pow(f, p);
+
+        public static int Min(int a, int b) => Math.Min(a, b);
     }
 
     public static class Debug

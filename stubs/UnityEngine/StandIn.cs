@@ -20,7 +20,6 @@ namespace UnityEngine
         internal static readonly List<Coroutine> routines = new List<Coroutine>();
         internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        internal static readonly HashSet<string> held = new HashSet<string>();
         internal static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static Scene active_scene;
@@ -46,7 +45,7 @@ namespace UnityEngine
         public static void Reset(params string[] scenes)
         {
             live.Clear(); objects.Clear(); doomed.Clear(); routines.Clear();
-            pressed.Clear(); down.Clear(); held.Clear(); prefs.Clear();
+            pressed.Clear(); down.Clear(); prefs.Clear();
             loads.Clear(); errors.Clear();
             clock = 0; frame_count = 0; frame_step = 1f / 30f;
             build_list = scenes; pending_load = null; quit_called = false; log = null;
@@ -64,10 +63,6 @@ namespace UnityEngine
         }
 
         public static void Press(KeyCode key) => pressed.Add(key);
-
-        public static void Hold(string key) => held.Add(key);
-
-        public static void Release(string key) => held.Remove(key);
 
         /// <summary>Clicks a button; it reaches the listeners only when the button is enabled and active.</summary>
         public static bool Click(Button button)
