@@ -1,4 +1,4 @@
-// The example: plays the engine's part for the title screen (job 1). It builds the scene's objects
+// The example: plays the engine's part for the title screen. It builds the scene's objects
 // from the scripts in src/, runs frames on the stand-in and takes one command a line.
 using System;
 using System.Collections.Generic;

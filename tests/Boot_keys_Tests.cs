@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 4: boot and restart keys.</summary>
+/// <summary>Boot and restart keys.</summary>
 public class Boot_keys_Tests : Scene_test
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 12: the dialogue bank with its choice.</summary>
+/// <summary>The dialogue bank with its choice.</summary>
 public class Dialogue_bank_Tests : Scene_test
 {
     [Fact]

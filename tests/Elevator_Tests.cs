@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 5: the elevator.</summary>
+/// <summary>The elevator.</summary>
 public class Elevator_Tests : Scene_test
 {
     [Fact]

@@ -2,7 +2,7 @@ using FMOD.Studio;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 19: the Wonderville end, the credits and the closing texts.</summary>
+/// <summary>The Wonderville end, the credits and the closing texts.</summary>
 public class Ending_Tests : Scene_test
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 3: the escape menu and the volume slider.</summary>
+/// <summary>The escape menu and the volume slider.</summary>
 public class Escape_menu_Tests : Scene_test
 {
     [Fact]

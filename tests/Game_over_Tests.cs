@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 14: the game-over branch at the end of a chapter's bank.</summary>
+/// <summary>The game-over branch at the end of a chapter's bank.</summary>
 public class Game_over_Tests : Scene_test
 {
     Patience_check clock;

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 15: the game-over screen with its Restart and Quit.</summary>
+/// <summary>The game-over screen with its Restart and Quit.</summary>
 public class Game_over_screen_Tests : Scene_test
 {
     FMODUnity.StudioEventEmitter audio;

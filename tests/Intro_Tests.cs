@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 11: the intro, its overlay, the font cycle and the patience warning.</summary>
+/// <summary>The intro, its overlay, the font cycle and the patience warning.</summary>
 public class Intro_Tests : Scene_test
 {
     [Fact]

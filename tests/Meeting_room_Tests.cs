@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 7: the meeting room, taking choice 2.</summary>
+/// <summary>The meeting room, taking choice 2.</summary>
 public class Meeting_room_Tests : Scene_test
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 17: the music cues set on the audio master's event.</summary>
+/// <summary>The music cues set on the audio master's event.</summary>
 public class Music_cues_Tests : Scene_test
 {
     FMODUnity.StudioEventEmitter audio;

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using UnityEngine.Video;
 using Xunit;
 
-/// <summary>Job 16: the patience meter, its chapters, the run-away scene and the final scene.</summary>
+/// <summary>The patience meter, its chapters, the run-away scene and the final scene.</summary>
 public class Patience_meter_Tests : Scene_test
 {
     static chapter_notcher Chapter(int number)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: the projection, taking choice 1.</summary>
+/// <summary>The projection, taking choice 1.</summary>
 public class Projection_Tests : Scene_test
 {
     [Fact]

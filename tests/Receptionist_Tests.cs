@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Video;
 using Xunit;
 
-/// <summary>Job 10: the receptionist and its video clips.</summary>
+/// <summary>The receptionist and its video clips.</summary>
 public class Receptionist_Tests : Scene_test
 {
     [Fact]

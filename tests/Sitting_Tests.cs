@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: sitting, taking choice 2; a 1 pressed after it is ignored.</summary>
+/// <summary>Sitting, taking choice 2; a 1 pressed after it is ignored.</summary>
 public class Sitting_Tests : Scene_test
 {
     [Fact]

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Video;
 using Xunit;
 
-/// <summary>Job 13: good/bad tallies and what later scenes read from them.</summary>
+/// <summary>Good/bad tallies and what later scenes read from them.</summary>
 public class Tallies_Tests : Scene_test
 {
     dialog_bank_generator bank;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 (title screen) and 2 (sim start).</summary>
+/// <summary>The title screen and the sim start.</summary>
 public class Title_screen_Tests : Scene_test
 {
     Start_start title;

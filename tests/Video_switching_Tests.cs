@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.Video;
 using Xunit;
 
-/// <summary>Job 18: video switching.</summary>
+/// <summary>Video switching.</summary>
 public class Video_switching_Tests : Scene_test
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 6: the waiting area, taking choice 1.</summary>
+/// <summary>The waiting area, taking choice 1.</summary>
 public class Waiting_area_Tests : Scene_test
 {
     [Fact]
