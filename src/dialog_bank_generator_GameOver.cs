@@ -84,7 +84,7 @@ public class dialog_bank_generator_GameOver : MonoBehaviour
         {
             // A strictly greater test: with bad_level 2, a bad count of 2 still takes the good
             // path and 3 leads to game over.
-            if (status_check_GameOver.GetComponent<Choices_StatusCheck>().bad > (bad_level))     //if bad is greater than the bad level then..
+            if (status_check_GameOver.GetComponent<Choices_StatusCheck>().bad > bad_level)     //if bad is greater than the bad level then..
             {
                 Debug.Log("loaded gameOver");
 
@@ -105,7 +105,7 @@ public class dialog_bank_generator_GameOver : MonoBehaviour
         }
         else if (status_check_GameOver.name == "Choices_Counter(Sim)")
         {
-            if (status_check_GameOver.GetComponent<Choices_Counter>().bad_choice > (bad_level))     //if bad is greater than the bad level then..
+            if (status_check_GameOver.GetComponent<Choices_Counter>().bad_choice > bad_level)     //if bad is greater than the bad level then..
             {
                 Debug.Log("loaded gameOver");
 

@@ -16,7 +16,7 @@ public class dialog_cycle_intro : MonoBehaviour
     void Start()
     {
         text_count = 0;
-        gameObject.GetComponent<Text>().text = intro_01[(int)text_count].dialog;
+        gameObject.GetComponent<Text>().text = intro_01[text_count].dialog;
 
     }
 
@@ -28,7 +28,7 @@ public class dialog_cycle_intro : MonoBehaviour
             text_count ++;
             if (text_count < intro_01.Count)
             {
-                gameObject.GetComponent<Text>().text = intro_01[(int)text_count].dialog;
+                gameObject.GetComponent<Text>().text = intro_01[text_count].dialog;
             }
             else if (text_count == intro_01.Count)
             {
