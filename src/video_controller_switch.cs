@@ -20,15 +20,15 @@ public class video_controller_switch : MonoBehaviour
     void Update()
     {
         //across all
-        foreach (VideoPlayer ppx in player_bank)
+        foreach (VideoPlayer player in player_bank)
         {
-            if (ppx.gameObject.GetComponent<dialog_bank_check_videoSwitch>().bank_check.dialog == text_check.text)
+            if (player.gameObject.GetComponent<dialog_bank_check_videoSwitch>().bank_check.dialog == text_check.text)
             {
-                ppx.gameObject.SetActive(true);
+                player.gameObject.SetActive(true);
             }
             else
             {
-                ppx.gameObject.SetActive(false);
+                player.gameObject.SetActive(false);
             }
         }
     }
@@ -38,9 +38,9 @@ public class video_controller_switch : MonoBehaviour
     /// </summary>
     public void GatherVideo()
     {
-        foreach (GameObject mc in GameObject.FindGameObjectsWithTag("video_player"))
+        foreach (GameObject player_obj in GameObject.FindGameObjectsWithTag("video_player"))
         {
-            player_bank.Add(mc.GetComponent<VideoPlayer>());
+            player_bank.Add(player_obj.GetComponent<VideoPlayer>());
         }
     }
 }
