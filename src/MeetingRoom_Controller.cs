@@ -51,8 +51,8 @@ public class MeetingRoom_Controller : MonoBehaviour
     void Update()
     {
      
-        // Every space press advances the counter, including at the choice step, so pressing space
-        // at count 7 skips the choice entirely.
+        // Every space press advances the counter, but at count 7 the shown line's typeWriter_MR
+        // puts it back, so the choice cannot be skipped.
         if (Input.GetKeyDown(KeyCode.Space))
         {
             Debug.Log(mr_count);

@@ -64,8 +64,8 @@ public class Projection_Controller : MonoBehaviour
         else if(pj_count == 3)
         {
            
-            // Number keys count only while pj_count is exactly 3; a space press there moves past
-            // the choice without setting either flag.
+            // Number keys count only while pj_count is exactly 3; a space press there is undone
+            // by the shown line's typeWriter_PJ, so the choice cannot be skipped.
             if (Input.GetKeyDown(KeyCode.Alpha1) && !pj_choice_02)
             {
                 pj_text_02.SetActive(false);

@@ -56,8 +56,8 @@ public class Sitting_Controller : MonoBehaviour
             Debug.Log(st_count);
             st_count++;
         }
-        // Alpha1/Alpha2 are read only while st_count is 1; pressing space before picking leaves
-        // both flags false and the response steps show nothing.
+        // Alpha1/Alpha2 are read only while st_count is 1; pressing space before picking is undone
+        // by ST_choice_controller, which holds st_count at 1 while the first line is shown.
         if (st_count == 1)
         {
             //showing response 101

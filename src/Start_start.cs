@@ -48,8 +48,7 @@ public class Start_start : MonoBehaviour
             Auto_next();
         }
 
-        // credit_list follows credit_on every frame, and nothing shown sets credit_on back to
-        // false.
+        // credit_list follows credit_on every frame; Credit_Exit sets credit_on back to false.
         if (credit_on == true)
         {
             credit_list.SetActive(true);

@@ -50,7 +50,7 @@ public class dialog_bank_generator_GameOver : MonoBehaviour
 
     void Update()
     {
-        // Re-queried every frame and not read in the code shown.
+        // Re-queried every frame and not read anywhere in this class.
         patience_video = GameObject.FindGameObjectWithTag("pt_video");
     }
 

@@ -59,7 +59,7 @@ public class endController : MonoBehaviour
     }
 
     /// <summary>
-    /// Total runtime is about 5+5+5+0.5+5+0.5+5+2+2+5+1 = 41 seconds before returning to scene 0.
+    /// Total runtime is about 5+5+5+0.5+5+0.5+5+2+2+5+1 = 36 seconds before returning to scene 0.
     /// </summary>
     public IEnumerator end_cycle()
     {

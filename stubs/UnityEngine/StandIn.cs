@@ -1,5 +1,5 @@
 // Stand-in only, not part of the Unity engine: the calls a host (a test or the example) uses to play
-// the engine's part - run frames, press or hold keys, click buttons, give the build list, and reset
+// the engine's part - run frames, press keys, click buttons, give the build list, and reset
 // the engine between runs.
 using System;
 using System.Collections;
