@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -23,7 +24,7 @@ public class Boot_keys_Tests : Scene_test
         Assert.Equal("720X1280", size.text);
 
         Key(KeyCode.Space);
-        Assert.Equal("start_v3", SceneManager_name());
+        Assert.Equal("start_v3", SceneManager.GetActiveScene().name);
         Assert.True(audio != null && restart != null && size == null);
 
         Key(KeyCode.R);
@@ -40,6 +41,4 @@ public class Boot_keys_Tests : Scene_test
         Run();
         Assert.Equal(2, Loaded);
     }
-
-    static string SceneManager_name() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 }
